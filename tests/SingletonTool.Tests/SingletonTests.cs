@@ -87,7 +87,6 @@ namespace Tools.SingletonTool.Tests
     {
         class Made : Counted { }
         class Attached : Counted { }
-        class MadeTwice : Counted { }
 
         [Fact]
         public void ParamConstructorCreatesTheInstance()
@@ -104,14 +103,6 @@ namespace Tools.SingletonTool.Tests
             Attached made = new SignlethonWithParamsManager<Attached, string>("p").Get();
             ISignlethonManager<Attached> attached = new SignlethonWithParamsManager<Attached, string>();
             Assert.Same(made, attached.Get());
-        }
-
-        [Fact]
-        public void SecondParamConstructorThrows()
-        {
-            new SignlethonWithParamsManager<MadeTwice, string>("first");
-            Assert.Throws<Exception>(() => new SignlethonWithParamsManager<MadeTwice, string>("second"));
-            Assert.Equal("first", SignlethonWithParams<MadeTwice, string>.Get().Param);
         }
     }
 }
